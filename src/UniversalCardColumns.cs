@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CommonUIManage;
 
 /// <summary>
 /// 按卡片状态区分的无用列字典。

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using EsalesClient.CommonUIManage;
 using ESalesClient.PublicService;
 
-using EsalesClient.ManageReport;
 using ESalesClient.ClientFacadeLib;
-using MyCommon;
 
 namespace EsalesClient.ManageUniversalCard
 {

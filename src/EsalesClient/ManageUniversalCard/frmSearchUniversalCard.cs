@@ -4,7 +4,6 @@ using ESalesClient.ClientFacadeLib;
 using ESalesClient.PublicService;
 using AUSClient;
 using CommonFacade;
-using ESalesClient.ManageOrder;
 
 namespace EsalesClient.ManageUniversalCard
 {
