@@ -122,6 +122,8 @@ namespace EsalesClient.ManageUniversalCard
             }
             this.isLike = this.chbLikeSelect.Checked;//是否模糊查询
             this.isCardLike = this.chbCardNo.Checked; //卡号是否模糊查询
+            this.BaseDictKey.Add("IsLike", this.isLike);
+            this.BaseDictKey.Add("IsCardLike", this.isCardLike);
             if (this.txbSNO.Text.Trim() != "")
             {
                 this.sTempSNO = this.txbSNO.Text.Trim();

@@ -1068,7 +1068,7 @@ namespace EsalesClient.ManageUniversalCard
             isSNOSerarch = true;
             // Range queries need the organisation to have an org code. An empty code means it has
             // never created a card.
-            if (UniversalCard_LFacade.GerOrgCode(LogonInstance.instance.OwnerOrgObject.ObjectID) == "")
+            if (string.IsNullOrEmpty(UniversalCard_LFacade.GerOrgCode(LogonInstance.instance.OwnerOrgObject.ObjectID)))
             {
                 MessageBox.Show("该组织还没创建过一卡通，不能进行序列号区段查询。请创建后重试");
                 return;
@@ -1117,13 +1117,12 @@ namespace EsalesClient.ManageUniversalCard
                 bindSaleAreaOrg = frmBind.BindSalesAreaOrg.ObjectID;
                 bindFacePrice = frmBind.BindFacePrice;
                 bindNum = frmBind.BindNum;
-                // The grid is rebound to the current search list, not to a list returned by the
-                // bind dialog.
+                // Up to bindNum cards of this face value are sold to the dealer, and the grid is
+                // rebound to the cards that were sold.
+                _currUniversalCardList = UniversalCard_LFacade.BindSealdorInps(bindSaleAreaOrg, Convert.ToDecimal(bindFacePrice), bindNum, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID);
                 this.bdsUniversalCard.DataSource = _currUniversalCardList;
                 StringBuilder bindresult = new StringBuilder();
-                // The failure count is the requested count minus the length of
-                // _currUniversalCardList. That list is whatever the last search loaded, not a
-                // result from this dialog.
+                // The failure count is the requested count minus the number of cards sold.
                 int bindbadNum = bindNum - _currUniversalCardList.Count;
                 bindresult.Append("绑定数量" + bindNum + "条.\n批量绑定销售商成功" + _currUniversalCardList.Count + "条.\n未成功" + bindbadNum + "条.");
                 MessageBox.Show(bindresult.ToString());
@@ -1210,7 +1209,7 @@ namespace EsalesClient.ManageUniversalCard
         private void tsbtnBindCardToArea_Click(object sender, EventArgs e)
         {
             isSNOSerarch = true;
-            if (UniversalCard_LFacade.GerOrgCode(LogonInstance.instance.OwnerOrgObject.ObjectID) == "")
+            if (string.IsNullOrEmpty(UniversalCard_LFacade.GerOrgCode(LogonInstance.instance.OwnerOrgObject.ObjectID)))
             {
                 MessageBox.Show("该组织还没创建过一卡通，不能进行序列号区段查询。请创建后重试");
                 return;
