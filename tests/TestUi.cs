@@ -30,14 +30,17 @@ namespace ManageUniversalCard.Tests
             return dataFile;
         }
 
+        /// <summary>
+        /// 窗体（或其基类）的字段
+        /// </summary>
         public static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        public static void Set(object target, string name, object value)
-        {
-            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+            for (Type type = target.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(target);
+            }
         }
 
         /// <summary>
@@ -58,7 +61,11 @@ namespace ManageUniversalCard.Tests
             Run(() =>
             {
                 if (item is ToolStripItem)
-                    ((ToolStripItem)item).PerformClick();
+                {
+                    // 下拉菜单未展开时PerformClick不起作用，直接引发Click
+                    if (((ToolStripItem)item).Enabled)
+                        typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
+                }
                 else
                     ((Button)item).PerformClick();
             }, answers);
@@ -66,6 +73,8 @@ namespace ManageUniversalCard.Tests
 
         public static void Run(Action action, params Action<Form>[] answers)
         {
+            // 先处理完上一个对话框关闭时留下的消息，否则下一个模态循环会立即结束
+            Application.DoEvents();
             Messages.Clear();
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             HashSet<Form> handled = new HashSet<Form>();
@@ -82,17 +91,26 @@ namespace ManageUniversalCard.Tests
                     FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (text != null)
                         Messages.Add((string)text.GetValue(open));
-                    try
+                    if (queue.Count == 0)
                     {
-                        if (queue.Count == 0)
-                            throw new InvalidOperationException("未预期的对话框：" + open.Text + " " + (text == null ? "" : text.GetValue(open)));
-                        queue.Dequeue()(open);
-                    }
-                    catch (Exception ex)
-                    {
-                        error = error ?? ex;
+                        error = error ?? new InvalidOperationException("未预期的对话框：" + open.Text + " " + (text == null ? "" : text.GetValue(open)));
                         open.DialogResult = DialogResult.Abort;
+                        break;
                     }
+                    // 应答放到对话框自己的消息循环中执行，其中再弹出的对话框仍能由计时器应答
+                    Action<Form> answer = queue.Dequeue();
+                    open.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try
+                        {
+                            answer(open);
+                        }
+                        catch (Exception ex)
+                        {
+                            error = error ?? ex;
+                            open.DialogResult = DialogResult.Abort;
+                        }
+                    });
                     break;
                 }
             };
@@ -120,5 +138,78 @@ namespace ManageUniversalCard.Tests
         }
 
         public static readonly Action<Form> OK = Answer(DialogResult.OK);
+        public static readonly Action<Form> Yes = Answer(DialogResult.Yes);
+
+        /// <summary>
+        /// 记下汇总对话框（frmErrorExecption）的信息和详细信息后关闭它
+        /// </summary>
+        public static readonly Action<Form> Summary = f =>
+        {
+            Messages.Add(Field<Label>(f, "lblMessage").Text + "|" + Field<TextBox>(f, "txtDetail").Text);
+            f.DialogResult = DialogResult.OK;
+        };
+
+        /// <summary>
+        /// 填写对话框后点击其按钮
+        /// </summary>
+        public static Action<Form> Fill<T>(Action<T> fill, string button) where T : Form
+        {
+            return f =>
+            {
+                fill((T)f);
+                Field<Button>(f, button).PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// 在选择列表中选中第一列为text的行并确定
+        /// </summary>
+        public static Action<Form> Pick(string text)
+        {
+            return f =>
+            {
+                DataGridView dgv = Field<DataGridView>(f, "dgvList");
+                foreach (DataGridViewRow row in dgv.Rows)
+                {
+                    if (text.Equals(row.Cells[0].Value))
+                        dgv.CurrentCell = row.Cells[0];
+                }
+                Field<Button>(f, "btnOK").PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// 显示一卡通主界面
+        /// </summary>
+        public static EsalesClient.ManageUniversalCard.frmUniversalCard MainScreen(string account = "admin")
+        {
+            StartServer(account);
+            EsalesClient.ManageUniversalCard.frmUniversalCard frm = new EsalesClient.ManageUniversalCard.frmUniversalCard();
+            frm.Show();
+            return frm;
+        }
+
+        /// <summary>
+        /// 在卡片表格中选中这些行，第一行为当前行
+        /// </summary>
+        public static void SelectRows(Form frm, params int[] rows)
+        {
+            DataGridView dgv = Field<DataGridView>(frm, "dgvUniversalCard");
+            dgv.CurrentCell = dgv.Rows[rows[0]].Cells[1];
+            dgv.ClearSelection();
+            foreach (int row in rows)
+                dgv.Rows[row].Selected = true;
+        }
+
+        /// <summary>
+        /// 表格中显示的卡片
+        /// </summary>
+        public static List<ESalesClient.ClientFacadeLib.UniversalCard_LFacade> Cards(Form frm, string bindingSource = "bdsUniversalCard")
+        {
+            List<ESalesClient.ClientFacadeLib.UniversalCard_LFacade> cards = new List<ESalesClient.ClientFacadeLib.UniversalCard_LFacade>();
+            foreach (object card in Field<BindingSource>(frm, bindingSource))
+                cards.Add((ESalesClient.ClientFacadeLib.UniversalCard_LFacade)card);
+            return cards;
+        }
     }
 }

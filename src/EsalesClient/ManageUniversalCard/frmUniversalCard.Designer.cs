@@ -230,6 +230,7 @@ namespace EsalesClient.ManageUniversalCard {
             this.ToolStrip2.Size = new System.Drawing.Size(986, 25);
             this.ToolStrip2.TabIndex = 6;
             this.ToolStrip2.Text = "bindingNavigator2";
+            this.bdsUniversalCard.DataSource = typeof(ESalesClient.ClientFacadeLib.UniversalCard_LFacade);
             this.bdsUniversalCard.CurrentChanged += new System.EventHandler(this.bdsUniversalCard_CurrentChanged);
             // 
             // bindingNavigatorCountItem1
