@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using EsalesClient.ManageUniversalCard;
 using ESalesClient.ClientFacadeLib;
@@ -29,15 +30,22 @@ namespace ManageUniversalCard.Tests
         }
 
         [Fact]
-        public void ButtonWithoutPermissionIsRefused()
+        public void ButtonsWithoutPermissionAreRefused()
         {
-            TestUi.StartServer("clerk");
-            using (frmUniversalCard frm = new frmUniversalCard())
+            frmUniversalCard frm = TestUi.MainScreen("clerk");
+            foreach (var button in new[] { ("tsbRemoveBind", "RemoveBindSaleOrg"), ("tsbSetExpiredStatus", "ScrappedUni"),
+                ("tsbStartCard", "StartCard"), ("tsbAbleUni", "AbleCard"), ("tsbDisableUni", "DisableCard") })
             {
-                frm.Show();
-                TestUi.Click(frm, "tsbSetExpiredStatus", TestUi.OK);
-                Assert.Contains("没有此操作的权限", TestUi.Messages[0]);
+                TestUi.Run(() => TestUi.Call(frm, button.Item1 + "_Click", TestUi.Field<ToolStripButton>(frm, button.Item1)), TestUi.OK);
+                Assert.Equal("您没有此操作的权限(" + button.Item2 + ")，请与管理员联系", TestUi.Messages.Single());
             }
+            // 有权限的按钮照常打开对话框
+            TestUi.Click(frm, "tsbAddUniversalCard", f =>
+            {
+                Assert.IsType<frmNewUniversalCard>(f);
+                f.DialogResult = DialogResult.Cancel;
+            });
+            frm.Close();
         }
     }
 }

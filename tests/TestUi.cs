@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AUSClient;
@@ -81,8 +82,18 @@ namespace ManageUniversalCard.Tests
             Exception error = null;
             Timer timer = new Timer();
             timer.Interval = 50;
+            DateTime started = DateTime.Now;
             timer.Tick += delegate
             {
+                // 超时则关闭所有模态窗体，免得测试挂起
+                if (DateTime.Now - started > TimeSpan.FromSeconds(30))
+                {
+                    error = error ?? new TimeoutException("对话框未关闭");
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                        if (open.Modal)
+                            open.DialogResult = DialogResult.Abort;
+                    return;
+                }
                 foreach (Form open in Application.OpenForms)
                 {
                     if (!open.Modal || handled.Contains(open) || !open.Visible)
