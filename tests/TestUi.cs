@@ -47,10 +47,10 @@ namespace ManageUniversalCard.Tests
         /// <summary>
         /// 调用窗体的私有事件处理方法
         /// </summary>
-        public static void Call(object target, string method, object sender = null)
+        public static void Call(object target, string method, object sender = null, EventArgs args = null)
         {
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(target, new object[] { sender, EventArgs.Empty });
+                .Invoke(target, new object[] { sender, args ?? EventArgs.Empty });
         }
 
         /// <summary>
