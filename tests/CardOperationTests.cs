@@ -90,6 +90,28 @@ namespace ManageUniversalCard.Tests
         }
 
         [Fact]
+        public void GridStatusTextAndButtonsFollowTheCard()
+        {
+            frmUniversalCard frm = TestUi.MainScreen();
+            Show(frm, CardsInEveryStatus(50));
+            DataGridView dgv = TestUi.Field<DataGridView>(frm, "dgvUniversalCard");
+            string[] buttons = { "tsbSetExpiredStatus", "tsbRemoveBind", "tsbAbleUni", "tsbDisableUni" };
+            var expected = new[]
+            {
+                ("待分配", new[] { false, false, false, false }), ("待开卡", new[] { false, true, false, false }),
+                ("待使用", new[] { false, true, false, true }), ("已禁用", new[] { false, false, true, false }),
+                ("已报废", new[] { false, false, false, false }), ("待发售", new[] { true, true, false, false }),
+            };
+            for (int row = 0; row < expected.Length; row++)
+            {
+                TestUi.SelectRows(frm, row);
+                Assert.Equal(expected[row].Item1, dgv.Rows[row].Cells[10].FormattedValue);
+                Assert.Equal(expected[row].Item2, buttons.Select(b => TestUi.Field<ToolStripButton>(frm, b).Enabled));
+            }
+            frm.Close();
+        }
+
+        [Fact]
         public void AssignRangeToArea()
         {
             frmUniversalCard frm = TestUi.MainScreen();
@@ -237,8 +259,6 @@ namespace ManageUniversalCard.Tests
             frmUniversalCard frm = TestUi.MainScreen();
             List<UniversalCard_LFacade> cards = CardsInEveryStatus(50);
             Show(frm, cards);
-            TestUi.SelectRows(frm, 1);
-            Assert.False(TestUi.Field<ToolStripButton>(frm, "tsbDisableUni").Enabled);
             TestUi.SelectRows(frm, 2);
             TestUi.Click(frm, "tsbDisableUni", TestUi.OK, TestUi.Summary);
             Assert.StartsWith("成功禁用的卡:1条.\n失败的有：0条.", TestUi.Messages.Last());
