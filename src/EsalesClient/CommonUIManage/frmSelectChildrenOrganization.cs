@@ -21,7 +21,7 @@ namespace EsalesClient.CommonUIManage
 
         /// <param name="areaRegion">为数字时是销售地区的ObjectID，只列该地区的组织</param>
         public frmSelectChildrenOrganization(Organization_LFacade parentOrg, bool isMultiSelect, CategoryType category, bool isSaler, bool isAreaSaler, object areaRegion)
-            : base("选择销售商", GetChildren(parentOrg, areaRegion), "Name:组织名称", "AreaRegionName:销售地区")
+            : base("选择组织", GetChildren(parentOrg, areaRegion), "Name:组织名称", "AreaRegionName:销售地区")
         {
         }
 
