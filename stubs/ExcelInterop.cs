@@ -1,6 +1,7 @@
-// 替代品：Microsoft Excel（宿主程序）不在本机。这里只提供frmInputDataToExcel.ExportExcel
-// 调用到的Microsoft.Office.Interop.Excel成员，让代码能运行：单元格的值记在内存中，
-// SaveAs把它们按行写成以制表符分隔的文本，不做任何格式。
+// 替代品：Microsoft Excel（宿主程序）不在本机。这里只提供frmInputDataToExcel的ExportExcel和
+// ExportExcelUseSql调用到的Microsoft.Office.Interop.Excel成员，让代码能运行：单元格的值记在内存中，
+// SaveAs把它们按行写成以制表符分隔的文本，不做任何格式；打开的工作簿只记下密码，Save不改动文件
+// （没有Excel就不能给工作簿加密）。
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -48,6 +49,11 @@ namespace Microsoft.Office.Interop.Excel
         {
             return new Workbook();
         }
+
+        public Workbook Open(string filename)
+        {
+            return new Workbook();
+        }
     }
 
     public class Workbook
@@ -55,6 +61,11 @@ namespace Microsoft.Office.Interop.Excel
         private readonly Sheets _worksheets = new Sheets();
 
         public Sheets Worksheets { get { return _worksheets; } }
+        public string Password { get; set; }
+
+        public void Save()
+        {
+        }
 
         public void Close(object saveChanges, object fileName, object routeWorkbook)
         {

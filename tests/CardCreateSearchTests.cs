@@ -177,6 +177,15 @@ namespace ManageUniversalCard.Tests
                 TestUi.Field<ComboBox>(d, "cmbRealCardType").SelectedIndex = 0;
             })));
             frm.Close();
+
+            // 其他方式打开时，序列号头也含组织代码
+            frmCardParagraphSearch other = new frmCardParagraphSearch();
+            other.Show();
+            TestUi.Field<TextBox>(other, "txtStartSNO").Text = "2";
+            TestUi.Field<TextBox>(other, "txtEndSNO").Text = "5";
+            TestUi.Call(other, "btnOK_Click");
+            Assert.Equal("AB05" + Year + "0000000002", other.BaseDictKey["SnoBegin"]);
+            other.Close();
         }
 
         [Fact]
@@ -195,6 +204,9 @@ namespace ManageUniversalCard.Tests
             TestUi.Field<TextBox>(search, "txtStartTime").Text = DateTime.Today.ToShortDateString();
             TestUi.Run(() => TestUi.Call(search, "btnOk_Click"), TestUi.OK);
             Assert.Equal("指定了开始时间，就要指定结束时间。", TestUi.Messages.Single());
+            TestUi.Field<TextBox>(search, "txbExpiredTime").Text = "明年";
+            TestUi.Run(() => TestUi.Call(search, "btnOk_Click"), TestUi.OK);
+            Assert.Equal("输入的时间格式不正确!", TestUi.Messages.Single());
             Assert.Equal(DialogResult.None, search.DialogResult);
             search.Close();
 

@@ -129,6 +129,8 @@ namespace ManageUniversalCard.Tests
             Assert.All(shown, c => Assert.Equal("华北区", c.SaleAreaName));
             Assert.Equal(new[] { 0, 0, 7 }, Statuses(cards));
             Assert.Equal("当前执行操作：发售到地区", TestUi.Field<ToolStripStatusLabel>(frm, "toolStripStatusLabel1").Text);
+            // 表格中不是查询结果，不能翻页
+            Assert.False(TestUi.Field<ToolStripButton>(frm, "tsbNextPage").Enabled);
 
             // 已分配的卡不再分配
             TestUi.Click(frm, "tsbtnBindCardToArea", TestUi.Fill<frmCardParagraphSearch>(d =>
@@ -173,6 +175,7 @@ namespace ManageUniversalCard.Tests
             List<UniversalCard_LFacade> sold = TestUi.Cards(frm);
             Assert.Equal(cards.Take(3).Select(c => c.SNo), sold.Select(c => c.SNo));
             Assert.All(sold, c => Assert.Equal("上海经销商", c.OrdererName));
+            Assert.False(TestUi.Field<ToolStripButton>(frm, "tsbNextPage").Enabled);
             Assert.Equal(new[] { 1, 1, 1, 0, 0 }, Statuses(cards));
 
             // 库存不足时确认后发售剩下的

@@ -69,6 +69,15 @@ namespace ManageUniversalCard.Tests
             export(1, "\\\\tmp\\cards.xls");
             Assert.Equal("导出类型与存放的文件的类型不一致，请用选择的方式选择路径。", TestUi.Messages.Single());
             Assert.Equal(DialogResult.None, frm.DialogResult);
+
+            // Excel导出出错（本机没有Jet驱动）后，窗体仍可使用
+            TestUi.Field<ComboBox>(frm, "cmbInputType").SelectedIndex = 0;
+            TestUi.Field<TextBox>(frm, "txbPath").Text = "\\\\tmp\\cards.xls";
+            TestUi.Run(() => TestUi.Call(frm, "btnOK_Click"), TestUi.Fill<frmSelOutputDataField>(d => { }, "btnOK"), TestUi.OK, TestUi.OK);
+            Assert.Equal(new[] { "导出数据需要较长时间，是否继续导出!" }, TestUi.Messages.Take(1));
+            Assert.Equal(2, TestUi.Messages.Count);
+            Assert.True(TestUi.Field<Panel>(frm, "panel1").Enabled);
+            Assert.Equal(Cursors.Default, frm.Cursor);
             frm.Close();
         }
     }

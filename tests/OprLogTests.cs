@@ -94,6 +94,15 @@ namespace ManageUniversalCard.Tests
             Assert.Equal(new[] { "生成50元电子卡3张" }, search(d => TestUi.Field<TextBox>(d, "txtOprContent").Text = "生成", new Action<Form>[0]));
             Assert.Empty(search(d => TestUi.Field<DateTimePicker>(d, "dptSerBeginTime").Value = DateTime.Today.AddDays(1), new Action<Form>[0]));
             frmLog.Close();
+
+            // 时间不是日期时提示，对话框不关闭
+            frmSerUniCardLogConditions conditions = new frmSerUniCardLogConditions();
+            conditions.Show();
+            TestUi.Field<TextBox>(conditions, "txtSerEndTime").Text = "明天";
+            TestUi.Run(() => TestUi.Call(conditions, "btnOk_Click"), TestUi.OK);
+            Assert.Equal("查询的结束时间格式不正确.", TestUi.Messages.Single());
+            Assert.Equal(DialogResult.None, conditions.DialogResult);
+            conditions.Close();
         }
 
         [Fact]

@@ -253,13 +253,13 @@ namespace EsalesClient.ManageUniversalCard
             sEndSNO = sSNOTop8.ToString() + sEndSNO;
         }
         /// <summary>
-        /// An emptied box leaves sBeginSNO at its last non-empty value, so clearing the box alone
-        /// does not make CheckInput report a missing serial.
+        /// An emptied box clears sBeginSNO, so CheckInput reports the missing serial.
         /// </summary>
         private void txtStartSNO_TextChanged(object sender, EventArgs e)
         {
             if (txtStartSNO.Text.Trim() == "")
             {
+                sBeginSNO = "";
                 return;
             }
             sBeginSNO = txtStartSNO.Text.Trim();
@@ -269,6 +269,7 @@ namespace EsalesClient.ManageUniversalCard
         {
             if (txtEndSNO.Text.Trim() == "")
             {
+                sEndSNO = "";
                 return;
             }
             sEndSNO = txtEndSNO.Text.Trim();

@@ -533,7 +533,8 @@ namespace EsalesClient.ManageUniversalCard
         /// <summary>
         /// The mode decides which panel is shown. Mode 1 shows single-card lookup. Mode 2 shows a
         /// range search with status and type filters. Mode 4 shows range assignment to a sales
-        /// region. Any other value shows the range search without precomputing the serial header.
+        /// region. Any other value shows the range search, its header built from the codes that
+        /// the face value and year boxes set when they were filled.
         /// </summary>
         private void frmCardParagraphSearch_Load(object sender, EventArgs e)
         {
@@ -579,6 +580,7 @@ namespace EsalesClient.ManageUniversalCard
                     cmbFacePrice.SelectedIndex = 0;
                     OrgCode = UniversalCard_LFacade.GerOrgCode(ESalesClient.PublicService.LogonInstance.instance.OwnerOrgObject.ObjectID);
                     BindDataToCmb();
+                    getSnoTop8();
                     break;
             }  
         }
@@ -818,7 +820,7 @@ namespace EsalesClient.ManageUniversalCard
                 resultText.Append("未指定发卡时间，请指定.\n");
             }
             // Both ends of the range must have been typed. The values come from the TextChanged
-            // handlers, which skip blank text.
+            // handlers, which clear them when a box is emptied.
             if (sBeginSNO == "" || sEndSNO == "")
             {
                 resultText.Append("序列号的起始和结束都要输入.\n");
@@ -880,6 +882,7 @@ namespace EsalesClient.ManageUniversalCard
         {
             if (txtStartSNO.Text.Trim() == "")
             {
+                sBeginSNO = "";
                 return;
             }
             sBeginSNO = txtStartSNO.Text.Trim();
@@ -890,6 +893,7 @@ namespace EsalesClient.ManageUniversalCard
         {
             if (txtEndSNO.Text.Trim() == "")
             {
+                sEndSNO = "";
                 return;
             }
             sEndSNO = txtEndSNO.Text.Trim();
@@ -991,10 +995,11 @@ namespace EsalesClient.ManageUniversalCard
             if (isFirstBind)
             {
                 iCardType = int.Parse(cmbCardType.SelectedValue.ToString());
-                // Only the physical card type list is hidden for the electronic card choice. It
-                // does not reset iRealCardType.
+                // Electronic cards have no physical type, so the physical card type list is hidden
+                // and its filter reset.
                 if (cmbCardType.Text.Trim().Contains("电子卡"))
                 {
+                    iRealCardType = -1;
                     lblRealCardType.Visible = false;
                     cmbRealCardType.Visible = false;
                 }

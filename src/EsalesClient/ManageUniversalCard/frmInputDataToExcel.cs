@@ -42,8 +42,8 @@ namespace EsalesClient.ManageUniversalCard
 		private System.Windows.Forms.Button btnOK;
 		private bool IsChkCardType=false;
 		/// <summary>
-		/// These builders are only appended to, never reset, so each call to setOutputDataTitle
-		/// adds the chosen columns again; an export is expected to run once per form instance.
+		/// setOutputDataTitle appends the chosen columns to these builders, so ExportExcelUseSql
+		/// starts them afresh before each export.
 		/// </summary>
 		System.Text.StringBuilder stCreateTable=new System.Text.StringBuilder("create table Sheet1(");
 		System.Text.StringBuilder stInsertData=new System.Text.StringBuilder("insert into Sheet1(");
@@ -65,8 +65,9 @@ namespace EsalesClient.ManageUniversalCard
 			InitializeComponent();
 			this._currList=currList;
 			// The default file name is the short date plus a random number below 10000, e.g.
-			// "2024/1/5-4821"; the short date format depends on the user's culture.
-			this.name=DateTime.Now.ToShortDateString()+"-"+new Random(DateTime.Now.Millisecond).Next(10000).ToString();
+			// "2024-1-5-4821"; the short date format depends on the user's culture, and its
+			// slashes become dashes so the name points into no folder.
+			this.name=DateTime.Now.ToShortDateString().Replace("/","-")+"-"+new Random(DateTime.Now.Millisecond).Next(10000).ToString();
 		}
 
 
@@ -167,48 +168,80 @@ namespace EsalesClient.ManageUniversalCard
 		{
 			this.Cursor=Cursors.WaitCursor;
 			this.panel1.Enabled=false;
-
-			IList INames = new ArrayList();
-			setOutputDataTitle(INames);
-			string fileName = this.Path;
-			OleDbParameter[] param = new OleDbParameter[2];    
-				
-			// The Jet provider with Excel 8.0 treats the .xls file as a database, so "create table
-			// Sheet1" makes the worksheet and its header row and each INSERT appends one data row.
-			string strSql = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path + ";Extended Properties=Excel 8.0;"; 						
-			OleDbConnection con=new OleDbConnection(strSql); 
-			OleDbCommand cmd=new OleDbCommand();
-			cmd.Connection=con;
-			con.Open();
-			// Drops the trailing comma left by setOutputDataTitle and closes the column list; with
-			// no fields ticked the list still holds 卡种类, so it is never empty.
-			this.stCreateTable.Remove(this.stCreateTable.Length-1,1);
-			this.stCreateTable.Append(")");
-			this.stInsertData.Remove(stInsertData.Length-1,1);
-			this.stInsertData.Append(")");
-			cmd.CommandText=this.stCreateTable.ToString();
-			cmd.ExecuteNonQuery();
-			for(int i=0;i<this._currList.Count;i++)
+			OleDbConnection con=null;
+			try
 			{
-				// The values builder is shared across rows, so it is cleared before each card;
-				// otherwise each INSERT would carry the previous rows' values.
-				sbInsertValues.Remove(0,sbInsertValues.Length);
-				this.sbInsertValues.Append(" values(");
-				GetColumnsValue(this._currList[i]);
-				// Removes the comma after the last value, matching the trimmed column list, e.g.
-				// "values('A','B',)" becomes "values('A','B')".
-				this.sbInsertValues.Remove(this.sbInsertValues.Length-1,1);
-				this.sbInsertValues.Append(")");
-				cmd.CommandText="";
-				cmd.CommandText=this.stInsertData.ToString()+this.sbInsertValues.ToString();
+				this.stCreateTable=new System.Text.StringBuilder("create table Sheet1(");
+				this.stInsertData=new System.Text.StringBuilder("insert into Sheet1(");
+				IList INames = new ArrayList();
+				setOutputDataTitle(INames);
+				string fileName = this.Path;
+				OleDbParameter[] param = new OleDbParameter[2];    
+				
+				// The Jet provider with Excel 8.0 treats the .xls file as a database, so "create table
+				// Sheet1" makes the worksheet and its header row and each INSERT appends one data row.
+				// An existing file, whose overwrite the save dialog confirmed, already holds Sheet1,
+				// so it is deleted first.
+				if(File.Exists(fileName))
+				{
+					File.Delete(fileName);
+				}
+				string strSql = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path + ";Extended Properties=Excel 8.0;"; 						
+				con=new OleDbConnection(strSql); 
+				OleDbCommand cmd=new OleDbCommand();
+				cmd.Connection=con;
+				con.Open();
+				// Drops the trailing comma left by setOutputDataTitle and closes the column list; with
+				// no fields ticked the list still holds 卡种类, so it is never empty.
+				this.stCreateTable.Remove(this.stCreateTable.Length-1,1);
+				this.stCreateTable.Append(")");
+				this.stInsertData.Remove(stInsertData.Length-1,1);
+				this.stInsertData.Append(")");
+				cmd.CommandText=this.stCreateTable.ToString();
 				cmd.ExecuteNonQuery();
-				// Keeps the window painting during a long row-by-row insert; the panel is disabled
-				// above so the buttons cannot start a second export meanwhile.
-				Application.DoEvents();
-			}		
-			con.Close();
-			this.panel1.Enabled=true;
-			this.Cursor=Cursors.Default;	
+				for(int i=0;i<this._currList.Count;i++)
+				{
+					// The values builder is shared across rows, so it is cleared before each card;
+					// otherwise each INSERT would carry the previous rows' values.
+					sbInsertValues.Remove(0,sbInsertValues.Length);
+					this.sbInsertValues.Append(" values(");
+					GetColumnsValue(this._currList[i]);
+					// Removes the comma after the last value, matching the trimmed column list, e.g.
+					// "values('A','B',)" becomes "values('A','B')".
+					this.sbInsertValues.Remove(this.sbInsertValues.Length-1,1);
+					this.sbInsertValues.Append(")");
+					cmd.CommandText="";
+					cmd.CommandText=this.stInsertData.ToString()+this.sbInsertValues.ToString();
+					cmd.ExecuteNonQuery();
+					// Keeps the window painting during a long row-by-row insert; the panel is disabled
+					// above so the buttons cannot start a second export meanwhile.
+					Application.DoEvents();
+				}		
+				con.Close();
+				// Jet cannot protect a workbook, so Excel sets the open password from the field
+				// dialog on the saved file.
+				if(this.OPenXlsPWD!="")
+				{
+					Excel.Application myExcel=new Excel.ApplicationClass();
+					object missing = System.Reflection.Missing.Value; 
+					Excel.Workbook workBook=myExcel.Workbooks.Open(this.Path);
+					workBook.Password=this.OPenXlsPWD;
+					workBook.Save();
+					workBook.Close(missing,missing,missing);
+					myExcel.Quit();
+				}
+			}
+			finally
+			{
+				// On an error the connection is released and the form made usable again; the
+				// message is shown by btnOK_Click.
+				if(con!=null)
+				{
+					con.Close();
+				}
+				this.panel1.Enabled=true;
+				this.Cursor=Cursors.Default;	
+			}
 	
 		}
 		/// <summary>

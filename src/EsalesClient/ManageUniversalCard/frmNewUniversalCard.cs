@@ -31,8 +31,10 @@ namespace EsalesClient.ManageUniversalCard
         }
         public bool isNumberR(string lstr)
         {
-            // The first digit must be 1-9, so "12" passes while "0", "012", "-3" and "" fail.
-            bool res = Regex.IsMatch(lstr, "^[1-9]\\d*$");
+            // The first digit must be 1-9, so "12" passes while "0", "012", "-3" and "" fail, and
+            // the number must fit an int, which btnOK_Click parses it into.
+            int num;
+            bool res = Regex.IsMatch(lstr, "^[1-9]\\d*$") && int.TryParse(lstr, out num);
             return res;
         }
 

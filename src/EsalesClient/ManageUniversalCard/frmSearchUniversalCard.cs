@@ -138,7 +138,15 @@ namespace EsalesClient.ManageUniversalCard
             // status is chosen, and the status filter below depends on that.
             CheckAreaSaleBussFacePrice();
             //检测失效时间
-            CheckTime();
+            try
+            {
+                CheckTime();
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("输入的时间格式不正确!");
+                return;
+            }
 
             // Returning here leaves the dictionary partly filled. The Clear at the top of the next
             // click removes it.
@@ -224,7 +232,7 @@ namespace EsalesClient.ManageUniversalCard
             if (this.txbExpiredTime.Text.Trim() != "")
             {
                 // The text normally comes from the picker's ToString and is parsed back with the
-                // current culture.
+                // current culture; text that is not a date throws, and btnOk_Click reports it.
                 this.sTempExpiredTime = System.DateTime.Parse(this.txbExpiredTime.Text.Trim());
                 this.BaseDictKey.Add("ExpiredTime", sTempExpiredTime);
             }

@@ -319,14 +319,23 @@ namespace EsalesClient.ManageUniversalCard
         private Boolean CheckInputInfo()
         {
             StringBuilder strTipErrInfo = new StringBuilder();
+            DateTime dtTime;
             if (txtSerBeginTime.Text.Trim() == "")
             {
                 strTipErrInfo.Append("查询问的起始时间未选择.\n");
+            }
+            else if (!DateTime.TryParse(txtSerBeginTime.Text.Trim(), out dtTime))
+            {
+                strTipErrInfo.Append("查询的起始时间格式不正确.\n");
             }
 
             if (txtSerEndTime.Text.Trim() == "")
             {
                 strTipErrInfo.Append("查询的结束时间未选择.");
+            }
+            else if (!DateTime.TryParse(txtSerEndTime.Text.Trim(), out dtTime))
+            {
+                strTipErrInfo.Append("查询的结束时间格式不正确.");
             }
 
             if (strTipErrInfo.ToString() != "")
@@ -343,8 +352,8 @@ namespace EsalesClient.ManageUniversalCard
         /// </summary>
         private void SetInputInfo()
         {
-            // Dictionary.Add throws on a duplicate key, so BaseDictKey must be empty when this
-            // runs. A second confirmation on the same instance would fail here.
+            // Dictionary.Add throws on a duplicate key, so BaseDictKey is emptied first.
+            BaseDictKey.Clear();
             if (txtOperator.Text.Trim() != "")
             {
                 BaseDictKey.Add("Operator", txtOperator.Text.Trim());
@@ -360,8 +369,8 @@ namespace EsalesClient.ManageUniversalCard
             }
 
             // The text is parsed with the current culture, the same one ToShortDateString used to
-            // write it, so the two must run under one culture. Text that is not a date makes this
-            // conversion throw, since CheckInputInfo only tests for emptiness.
+            // write it, so the two must run under one culture. CheckInputInfo has already refused
+            // text that is not a date.
             BaseDictKey.Add("BeginTime", Convert.ToDateTime(txtSerBeginTime.Text.Trim()));
             BaseDictKey.Add("EndTime", Convert.ToDateTime(txtSerEndTime.Text.Trim()));
 
@@ -421,6 +430,7 @@ namespace EsalesClient.ManageUniversalCard
             {
                 txtOperator.Text = frmSearchUserAccount.currPerson.Name;
             }
+            frmSearchUserAccount.Dispose();
         }
     }
 }

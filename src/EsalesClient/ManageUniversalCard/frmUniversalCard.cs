@@ -190,8 +190,8 @@ namespace EsalesClient.ManageUniversalCard
                     tempString.Append("销售地区=" + this.sAreaid + " ，");
                     tempString.Append("序列号=" + this.sSNO + " 模糊 " + this.isLike.ToString() + "，");
                     tempString.Append("卡号=" + this.sCardSNO + " 模糊 " + this.isCardLike.ToString() + "，");
-                    // Both dates are cast whenever either one is set. A search that sets only one
-                    // date throws here on the null.
+                    // Both dates are cast whenever either one is set. The search dialog refuses a
+                    // search with only one date (CheckStartEndTime), so both are set here.
                     if (sGenerationStartTime != null || sGendrationEndTime != null)
                     {
                         tempString.Append("开始时间=" + ((DateTime)sGenerationStartTime).ToShortDateString() + "-");
@@ -218,9 +218,8 @@ namespace EsalesClient.ManageUniversalCard
                     break;
                 case "SearchPat":
                     tempString.Append("查询条件：");
-                    // sBeginSNO and sEndSNO are only set by area assignment. After a plain range
-                    // search or selling physical cards, this shows the last range assigned to an
-                    // area, or blank.
+                    // sBeginSNO and sEndSNO hold the range of the last range search, physical card
+                    // sale or area assignment.
                     tempString.Append("起始序列号=" + sBeginSNO + " ，");
                     tempString.Append(" 结束序列号=" + sEndSNO);
                     break;
@@ -550,9 +549,10 @@ namespace EsalesClient.ManageUniversalCard
 
         private void bdsUniversalCard_CurrentChanged(object sender, EventArgs e)
         {
-            // Any non-empty list turns paging back on, including lists produced by selling or area
-            // assignment, where BaseDictKey may not describe them.
-            if (this.bdsUniversalCard.Count != 0)
+            // Paging continues the last search, so it is on only while the grid shows that
+            // search's non-empty list, not the lists produced by creating, selling or area
+            // assignment, which BaseDictKey does not describe.
+            if (this.bdsUniversalCard.Count != 0 && this.bdsUniversalCard.DataSource == this._currUniversalCardList)
                 this.tsbNextPage.Enabled = true;
             else
                 this.tsbNextPage.Enabled = false;
@@ -1087,6 +1087,8 @@ namespace EsalesClient.ManageUniversalCard
                     MessageBox.Show("此查询条件未找到数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 Offset = 0;
+                sBeginSNO = frmCardPflrm.sBeginSNO;
+                sEndSNO = frmCardPflrm.sEndSNO;
                 this.bdsUniversalCard.DataSource = _currUniversalCardList;
                 setStatusBar("SearchPat");
             }
@@ -1119,12 +1121,12 @@ namespace EsalesClient.ManageUniversalCard
                 bindNum = frmBind.BindNum;
                 // Up to bindNum cards of this face value are sold to the dealer, and the grid is
                 // rebound to the cards that were sold.
-                _currUniversalCardList = UniversalCard_LFacade.BindSealdorInps(bindSaleAreaOrg, Convert.ToDecimal(bindFacePrice), bindNum, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID);
-                this.bdsUniversalCard.DataSource = _currUniversalCardList;
+                AUSClientFacadeList<UniversalCard_LFacade> bindList = UniversalCard_LFacade.BindSealdorInps(bindSaleAreaOrg, Convert.ToDecimal(bindFacePrice), bindNum, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID);
+                this.bdsUniversalCard.DataSource = bindList;
                 StringBuilder bindresult = new StringBuilder();
                 // The failure count is the requested count minus the number of cards sold.
-                int bindbadNum = bindNum - _currUniversalCardList.Count;
-                bindresult.Append("绑定数量" + bindNum + "条.\n批量绑定销售商成功" + _currUniversalCardList.Count + "条.\n未成功" + bindbadNum + "条.");
+                int bindbadNum = bindNum - bindList.Count;
+                bindresult.Append("绑定数量" + bindNum + "条.\n批量绑定销售商成功" + bindList.Count + "条.\n未成功" + bindbadNum + "条.");
                 MessageBox.Show(bindresult.ToString());
             }
         }
@@ -1191,6 +1193,8 @@ namespace EsalesClient.ManageUniversalCard
                 }
 
                 this.bdsUniversalCard.DataSource = facadeList;
+                sBeginSNO = strBeginSNO;
+                sEndSNO = strEndSNO;
                 setStatusBar("SearchPat");
             }
         }
