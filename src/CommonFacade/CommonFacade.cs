@@ -16,19 +16,12 @@ namespace CommonFacade
     }
 
     /// <summary>
-    /// 实物卡种类：A类为0，B类为100，各名称是同一值的别名
+    /// 实物卡种类：A类为0，B类为100
     /// </summary>
     public enum UniversalCardType
     {
-        PW1010 = 0,
-        ACCESSDIRECT = 0,
         RealCardTypeA = 0,
-        RealCard = 0,
-        真实卡 = 0,
-        ExportCard = 100,
-        IC = 100,
-        RealCardTypeB = 100,
-        ElctricCard = 100
+        RealCardTypeB = 100
     }
 
     /// <summary>

@@ -1012,7 +1012,7 @@ namespace EsalesClient.ManageUniversalCard
         }
 
         /// <summary>
-        /// Only PW1010 and ExportCard produce a filter value (0 and 100). The blank entry and any
+        /// Only class A and class B produce a filter value (0 and 100). The blank entry and any
         /// other type map to -1, meaning no filter.
         /// </summary>
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -1025,13 +1025,13 @@ namespace EsalesClient.ManageUniversalCard
                 {
                     iRealCardType = -1;
                 }
-                else if (cmbRealCardType.SelectedValue.ToString() == CommonFacade.UniversalCardType.PW1010.ToString())
+                else if (cmbRealCardType.SelectedValue.ToString() == CommonFacade.UniversalCardType.RealCardTypeA.ToString())
                 {
-                    iRealCardType = 0;
+                    iRealCardType = (int)CommonFacade.UniversalCardType.RealCardTypeA;
                 }
-                else if (cmbRealCardType.SelectedValue.ToString() == CommonFacade.UniversalCardType.ExportCard.ToString())
+                else if (cmbRealCardType.SelectedValue.ToString() == CommonFacade.UniversalCardType.RealCardTypeB.ToString())
                 {
-                    iRealCardType = 100;
+                    iRealCardType = (int)CommonFacade.UniversalCardType.RealCardTypeB;
                 }
                 else
                 {

@@ -252,7 +252,7 @@ namespace EsalesClient.ManageUniversalCard
                 }
             }
         }
-        private UniversalCardType realCardType = UniversalCardType.真实卡;
+        private UniversalCardType realCardType = UniversalCardType.RealCardTypeA;
         private void cmbRealCardType_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.isFirstBindReal)

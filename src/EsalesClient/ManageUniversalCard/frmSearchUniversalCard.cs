@@ -502,15 +502,15 @@ namespace EsalesClient.ManageUniversalCard
                     iRealCardType = -1;
                 }
                 
-                else if (cmbRealCardType.SelectedValue.ToString() == UniversalCardType.ACCESSDIRECT.ToString())
+                else if (cmbRealCardType.SelectedValue.ToString() == UniversalCardType.RealCardTypeA.ToString())
                 {
                     // The combo box value is compared with the enum name as text, and the enum's
                     // integer value is sent as CardType.
-                    iRealCardType = (int)UniversalCardType.ACCESSDIRECT;
+                    iRealCardType = (int)UniversalCardType.RealCardTypeA;
                 }
-                else if (cmbRealCardType.SelectedValue.ToString() == UniversalCardType.IC.ToString())
+                else if (cmbRealCardType.SelectedValue.ToString() == UniversalCardType.RealCardTypeB.ToString())
                 {
-                    iRealCardType = (int)UniversalCardType.IC;
+                    iRealCardType = (int)UniversalCardType.RealCardTypeB;
                 }
                 else
                 {

@@ -1178,18 +1178,17 @@ namespace EsalesClient.ManageUniversalCard
                 AUSClientFacadeList<UniversalCard_LFacade> facadeList ;
                 if (realCardType == 0) //发售A类卡
                 {
-                    facadeList = UniversalCard_LFacade.BindRealCardSealdorInps(bindSaleAreaOrg, strBeginSNO, strEndSNO, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID, UniversalCardType.RealCard);
+                    facadeList = UniversalCard_LFacade.BindRealCardSealdorInps(bindSaleAreaOrg, strBeginSNO, strEndSNO, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID, UniversalCardType.RealCardTypeA);
                 }
                 else if (realCardType == 1) //发售B类卡
                 {
-                    // Class B is sold with UniversalCardType.ElctricCard and class A with
-                    // RealCard. The choice of type is the only thing that tells the two apart on
-                    // the server.
-                    facadeList = UniversalCard_LFacade.BindRealCardSealdorInps(bindSaleAreaOrg, strBeginSNO, strEndSNO, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID, UniversalCardType.ElctricCard);
+                    // The card class passed to the server is the only thing that tells class A
+                    // and class B apart there.
+                    facadeList = UniversalCard_LFacade.BindRealCardSealdorInps(bindSaleAreaOrg, strBeginSNO, strEndSNO, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID, UniversalCardType.RealCardTypeB);
                 }
                 else
                 {
-                    facadeList = UniversalCard_LFacade.BindRealCardSealdorInps(bindSaleAreaOrg, strBeginSNO, strEndSNO, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID, UniversalCardType.RealCard);
+                    facadeList = UniversalCard_LFacade.BindRealCardSealdorInps(bindSaleAreaOrg, strBeginSNO, strEndSNO, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID, UniversalCardType.RealCardTypeA);
                 }
 
                 this.bdsUniversalCard.DataSource = facadeList;
