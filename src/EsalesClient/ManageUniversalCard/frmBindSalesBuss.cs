@@ -53,7 +53,7 @@ namespace EsalesClient.ManageUniversalCard
             EsalesClient.CommonUIManage.frmSelectChildrenOrganization children = TFormManage.GetInstance.CreateMyDialog(this, typeof(EsalesClient.CommonUIManage.frmSelectChildrenOrganization), new object[] { LogonInstance.instance.OwnerOrgObject, false, default(CategoryType), true, true, "" }) as EsalesClient.CommonUIManage.frmSelectChildrenOrganization;
             if (children.ShowDialog(this) == DialogResult.OK)
             {
-                this.BindSalesAreaOrg = children.SelectOrg as Organization_LFacade;
+                this.BindSalesAreaOrg = children.SelectOrg;
                 // The Tag keeps the chosen organization for the stock message in btnOK_Click.
                 this.txtSalesBuss.Tag = this.BindSalesAreaOrg;
                 this.txtSalesBuss.Text = this.BindSalesAreaOrg.Name;
@@ -67,7 +67,7 @@ namespace EsalesClient.ManageUniversalCard
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            base.DialogResult = DialogResult.Cancel;
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace EsalesClient.ManageUniversalCard
                 }
                 // Setting DialogResult closes the modal dialog. The caller then reads
                 // BindSalesAreaOrg, BindFacePrice and BindNum.
-                base.DialogResult = DialogResult.OK;
+                this.DialogResult = DialogResult.OK;
             }
         }
 
@@ -109,17 +109,17 @@ namespace EsalesClient.ManageUniversalCard
         /// </summary>
         private bool CheckInputInfo()
         {
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
-            bool flag4 = false;
+            bool noSalesBuss = false;
+            bool noFacePrice = false;
+            bool noBindNum = false;
+            bool badBindNum = false;
             if (this.txtSalesBuss.Text == "")
             {
-                flag = true;
+                noSalesBuss = true;
             }
             if (this.cmbFacePrice.Text == "")
             {
-                flag2 = true;
+                noFacePrice = true;
             }
             else
             {
@@ -129,37 +129,37 @@ namespace EsalesClient.ManageUniversalCard
             }
             if (this.txtBindNum.Text == "")
             {
-                flag3 = true;
+                noBindNum = true;
             }
             else if (!int.TryParse(this.txtBindNum.Text.Trim(), out this.BindNum))
             {
-                flag4 = true;
+                badBindNum = true;
             }
             // This check runs even after TryParse succeeds, so "0" and "007" are rejected. A digit
             // string too large for int passes the regex but fails TryParse, so it is flagged
             // either way.
             if (!this.isNumberR(this.txtBindNum.Text.Trim()))
             {
-                flag4 = true;
+                badBindNum = true;
             }
-            if (((!flag && !flag2) && !flag3) && !flag4)
+            if (!noSalesBuss && !noFacePrice && !noBindNum && !badBindNum)
             {
                 return true;
             }
             StringBuilder builder = new StringBuilder();
-            if (flag)
+            if (noSalesBuss)
             {
                 builder.Append("未指定销售商，请选择销售商\n");
             }
-            if (flag2)
+            if (noFacePrice)
             {
                 builder.Append("未选择面值，请选择面值\n");
             }
-            if (flag3)
+            if (noBindNum)
             {
                 builder.Append("未输入绑定数量，请输入绑定数量\n");
             }
-            if (flag4)
+            if (badBindNum)
             {
                 builder.Append("输入的卡数量不是正整数，请重新输入完，在重试");
             }
@@ -187,7 +187,7 @@ namespace EsalesClient.ManageUniversalCard
             // Counts unbound cards of the chosen face value between the logged-on organization and
             // the selected dealer. The combo items are integer strings, so the decimal conversion
             // gives, for example, 50m.
-            iCardNum = UniversalCard_LFacade.GetCardNumForFacePrice(Convert.ToDecimal(this.cmbFacePrice.Text.Trim()), ((AUSClient.AUSClientFacade)LogonInstance.instance.OwnerOrgObject).ObjectID, ((AUSClient.AUSClientFacade)this.BindSalesAreaOrg).ObjectID);
+            iCardNum = UniversalCard_LFacade.GetCardNumForFacePrice(Convert.ToDecimal(this.cmbFacePrice.Text.Trim()), LogonInstance.instance.OwnerOrgObject.ObjectID, this.BindSalesAreaOrg.ObjectID);
             return iCardNum;
         }
 
@@ -332,19 +332,19 @@ namespace EsalesClient.ManageUniversalCard
             this.lblbindSalesBuss.Size = new System.Drawing.Size(41, 12);
             this.lblbindSalesBuss.TabIndex = 0;
             this.lblbindSalesBuss.Text = "销售商";
-            base.AcceptButton = this.btnOK;
+            this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            base.CancelButton = this.btnCancel;
-            base.ClientSize = new System.Drawing.Size(392, 281);
-            base.Controls.Add(this.panel1);
-            base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "frmBindSalesBuss";
-            base.ShowInTaskbar = false;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(392, 281);
+            this.Controls.Add(this.panel1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmBindSalesBuss";
+            this.ShowInTaskbar = false;
             this.Text = "批量绑定销售商";
-            base.Load += new System.EventHandler(this.frmBindSalesBuss_Load);
+            this.Load += new System.EventHandler(this.frmBindSalesBuss_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);

@@ -147,7 +147,7 @@ namespace EsalesClient.ManageUniversalCard
             this.cmbRealCardType.Name = "cmbRealCardType";
             this.cmbRealCardType.Size = new System.Drawing.Size(220, 20);
             this.cmbRealCardType.TabIndex = 50;
-            this.cmbRealCardType.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cmbRealCardType.SelectedIndexChanged += new System.EventHandler(this.cmbRealCardType_SelectedIndexChanged);
             // 
             // lblRealCardType
             // 
@@ -634,7 +634,6 @@ namespace EsalesClient.ManageUniversalCard
         private void setCreateTime()
         {
             cmbCreateTime.Items.Clear();
-            System.Collections.IList al = new System.Collections.ArrayList();
             int iyear = System.DateTime.Now.Year;
             int iCount = iyear - 2009;
             int iStart = 2009;
@@ -1015,7 +1014,7 @@ namespace EsalesClient.ManageUniversalCard
         /// Only class A and class B produce a filter value (0 and 100). The blank entry and any
         /// other type map to -1, meaning no filter.
         /// </summary>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbRealCardType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This handler ignores change events raised during binding, in the same way as
             // isFirstBind does.

@@ -86,10 +86,10 @@ namespace EsalesClient.ManageUniversalCard
         {
             // The organization object kept in Tag is read back when the cards are created.
             txbOrg.Tag = LogonInstance.instance.OwnerOrgObject;
-            txbOrg.Text = (LogonInstance.instance.OwnerOrgObject as Organization_LFacade).Name;
+            txbOrg.Text = LogonInstance.instance.OwnerOrgObject.Name;
             // A null code means the branch has none on record, so staff type it in. Otherwise the
             // stored code is shown and locked.
-            string orgCode = UniversalCard_LFacade.GerOrgCode((LogonInstance.instance.OwnerOrgObject as Organization_LFacade).ObjectID);
+            string orgCode = UniversalCard_LFacade.GerOrgCode(LogonInstance.instance.OwnerOrgObject.ObjectID);
             if (orgCode != null)
             {
                 txbOrgNo.Text = orgCode;

@@ -330,7 +330,7 @@ namespace EsalesClient.ManageUniversalCard
             // clicked row.
             if (e.ColumnIndex == 11 && e.RowIndex >= 0)
             {
-                AUSClientFacadeList<UniversalCardOprLog_LFacade> _log = UniversalCardOprLog_LFacade.GetUniversalCardOprLogList((Dictionary<string, object>)IAUSCoreFacade.ContextData.ConvertDict("UniversalCard", ((UniversalCard_LFacade)this.bdsUniversalCard.Current).ObjectID));
+                AUSClientFacadeList<UniversalCardOprLog_LFacade> _log = UniversalCardOprLog_LFacade.GetUniversalCardOprLogList(IAUSCoreFacade.ContextData.ConvertDict("UniversalCard", ((UniversalCard_LFacade)this.bdsUniversalCard.Current).ObjectID));
 
                 frmUniversalCardOprLog frmlog = new frmUniversalCardOprLog(_log, this.bdsUniversalCard.Current as UniversalCard_LFacade, true);
                 frmlog.StartPosition = FormStartPosition.CenterScreen;
