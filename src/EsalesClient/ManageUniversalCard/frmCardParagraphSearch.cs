@@ -8,6 +8,7 @@ using EsalesClient.CommonUIManage;
 using ESalesClient.PublicService;
 
 using ESalesClient.ClientFacadeLib;
+using CommonFacade;
 
 namespace EsalesClient.ManageUniversalCard
 {
@@ -955,28 +956,28 @@ namespace EsalesClient.ManageUniversalCard
             switch (cmbCardState.SelectedItem.ToString())
             {
                 case "待发售":
-                    Status = 0;
+                    Status = (int)UniversalCardStatic.oprToSale;
                     break;
                 case "待开卡":
-                    Status = 1;
+                    Status = (int)UniversalCardStatic.oprToOpen;
                     break;
                 case "已使用":
-                    Status = 2;
+                    Status = (int)UniversalCardStatic.oprUse;
                     break;
                 case "已报废":
-                    Status = 3;
+                    Status = (int)UniversalCardStatic.oprExpire;
                     break;
                 case "已禁用":
-                    Status = 4;
+                    Status = (int)UniversalCardStatic.oprIneffective;
                     break;
                 case "已消耗":
-                    Status = 5;
+                    Status = (int)UniversalCardStatic.oprPartExpired;
                     break;
                 case "待使用":
-                    Status = 6;
+                    Status = (int)UniversalCardStatic.oprToUse;
                     break;
                 case "待分配":
-                    Status = 7;
+                    Status = (int)UniversalCardStatic.oprToAssign;
                     break;
                 default:
                     Status = -1;

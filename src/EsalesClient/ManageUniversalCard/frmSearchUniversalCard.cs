@@ -435,32 +435,32 @@ namespace EsalesClient.ManageUniversalCard
             switch (this.cmbUniCardStatus.SelectedItem.ToString())
             {
                 case "待发售":
-                    this.isStatus = 0;
+                    this.isStatus = (int)UniversalCardStatic.oprToSale;
                     // A pending-sale search clears any chosen seller, matching the rule in the
                     // seller picker.
                     this.txbSaleBuss.Text = "";
                     this.txbSaleBuss.Tag = null;
                     break;
                 case "待开卡":
-                    this.isStatus = 1;
+                    this.isStatus = (int)UniversalCardStatic.oprToOpen;
                     break;
                 case "已使用":
-                    this.isStatus = 2;
+                    this.isStatus = (int)UniversalCardStatic.oprUse;
                     break;
                 case "已报废":
-                    this.isStatus = 3;
+                    this.isStatus = (int)UniversalCardStatic.oprExpire;
                     break;
                 case "已禁用":
-                    this.isStatus = 4;
+                    this.isStatus = (int)UniversalCardStatic.oprIneffective;
                     break;
                 case "已消耗":
-                    this.isStatus = 5;
+                    this.isStatus = (int)UniversalCardStatic.oprPartExpired;
                     break;
                 case "待使用":
-                    this.isStatus = 6;
+                    this.isStatus = (int)UniversalCardStatic.oprToUse;
                     break;
                 case "待分配":
-                    this.isStatus = 7;
+                    this.isStatus = (int)UniversalCardStatic.oprToAssign;
                     // A pending-allocation search clears any chosen region, matching the rule in
                     // the region picker.
                     this.txbSaleArea.Text = "";

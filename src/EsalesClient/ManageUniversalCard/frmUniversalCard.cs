@@ -238,28 +238,28 @@ namespace EsalesClient.ManageUniversalCard
         {
             switch (status)
             {
-                case 0:
+                case (int)UniversalCardStatic.oprToSale:
                     strStatus = "待发售";
                     break;
-                case 1:
+                case (int)UniversalCardStatic.oprToOpen:
                     strStatus = "待开卡";
                     break;
-                case 2:
+                case (int)UniversalCardStatic.oprUse:
                     strStatus = "已使用";
                     break;
-                case 3:
+                case (int)UniversalCardStatic.oprExpire:
                     strStatus = "已报废";
                     break;
-                case 4:
+                case (int)UniversalCardStatic.oprIneffective:
                     strStatus = "已禁用";
                     break;
-                case 5:
+                case (int)UniversalCardStatic.oprPartExpired:
                     strStatus = "已消耗";
                     break;
-                case 6:
+                case (int)UniversalCardStatic.oprToUse:
                     strStatus = "待使用";
                     break;
-                case 7:
+                case (int)UniversalCardStatic.oprToAssign:
                     strStatus = "待分配";
                     break;
             }
@@ -366,11 +366,11 @@ namespace EsalesClient.ManageUniversalCard
             int StastusSale = 0;
             foreach (DataGridViewRow dgvRow in dgvUniversalCard.SelectedRows)
             {
-                if ((bdsUniversalCard[dgvRow.Index] as UniversalCard_LFacade).Status == 3)
+                if ((bdsUniversalCard[dgvRow.Index] as UniversalCard_LFacade).Status == (int)UniversalCardStatic.oprExpire)
                 {
                     StastusExpired++;
                 }
-                else if ((bdsUniversalCard[dgvRow.Index] as UniversalCard_LFacade).Status == 0)
+                else if ((bdsUniversalCard[dgvRow.Index] as UniversalCard_LFacade).Status == (int)UniversalCardStatic.oprToSale)
                 {
                     StastusSale++;
                 }
@@ -450,7 +450,7 @@ namespace EsalesClient.ManageUniversalCard
                             // loop at sure == 0, so it keeps its old status.
                             if (sure == ExpiredCardFaild.Length)
                             {
-                                (((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack)).Status = 3;
+                                ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack).Status = (int)UniversalCardStatic.oprExpire;
                             }
                         }
                     }
@@ -460,7 +460,7 @@ namespace EsalesClient.ManageUniversalCard
                     statusIsRight = AllSelectExpiredCard.Length;
                     foreach (DataGridViewRow dgvr in dgvUniversalCard.SelectedRows)
                     {
-                        (((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack)).Status = 3;
+                        ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack).Status = (int)UniversalCardStatic.oprExpire;
                     }
                 }
 
@@ -629,21 +629,21 @@ namespace EsalesClient.ManageUniversalCard
                     // and loses its area. Any other card drops back to waiting for sale (0) and
                     // loses its reseller. Cards the server rejects still show the new local state
                     // until the list is fetched again.
-                    if ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).Status == 0)
+                    if ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).Status == (int)UniversalCardStatic.oprToSale)
                     {
 
-                        ((((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack))).Status = 7;
+                        ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack).Status = (int)UniversalCardStatic.oprToAssign;
                         (bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AreaRegion = null;
 
-                        (((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack)).SaleAreaName = "";
+                        ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack).SaleAreaName = "";
 
                     }
                     else
                     {
 
-                        ((((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack))).Status = 0;
+                        ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack).Status = (int)UniversalCardStatic.oprToSale;
                         (bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).Orderer = null;
-                        (((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack)).OrdererName = "";
+                        ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack).OrdererName = "";
 
                     }
                     temObjectID++;
@@ -734,17 +734,17 @@ namespace EsalesClient.ManageUniversalCard
         /// <summary>
         /// 检查选中的卡是否都处于指定状态 true是 false否
         /// </summary>
-        private bool CheckSelectCardStatus(int status, int tempStatus, int status6)
+        private bool CheckSelectCardStatus(int status, int tempStatus, int otherStatus)
         {
             int currStatus = 0;
             foreach (DataGridViewRow dgvr in dgvUniversalCard.SelectedRows)
             {
-                // Only the value 6 turns on the second allowed status. Any other third argument,
+                // Only oprToUse turns on the second allowed status. Any other third argument,
                 // such as 0, means only status is accepted.
-                if (status6 == 6)
+                if (otherStatus == (int)UniversalCardStatic.oprToUse)
                 {
                     if ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).Status == status ||
-                        (bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).Status == status6)
+                        (bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).Status == otherStatus)
                     {
                         currStatus++;
                     }
@@ -890,15 +890,15 @@ namespace EsalesClient.ManageUniversalCard
                 AllObject[i] = (bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).ObjectID;
                 i++;
 
-                // Only 6 and 4 change the local status. Passing 0 just collects IDs, which is what
-                // re-enabling and the test bind rely on.
-                if (status == 6)
+                // Only oprToUse and oprIneffective change the local status. Passing 0 just collects
+                // IDs, which is what re-enabling and the test bind rely on.
+                if (status == (int)UniversalCardStatic.oprToUse)
                 {
-                    (((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack)).Status = 6;
+                    ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack).Status = (int)UniversalCardStatic.oprToUse;
                 }
-                else if (status == 4)
+                else if (status == (int)UniversalCardStatic.oprIneffective)
                 {
-                    (((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack)).Status = 4;
+                    ((bdsUniversalCard[dgvr.Index] as UniversalCard_LFacade).AUSDataPack as IESalesFacade.UniversalCardDataPack).Status = (int)UniversalCardStatic.oprIneffective;
                 }
             }
         }
