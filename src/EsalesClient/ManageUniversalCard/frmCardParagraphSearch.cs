@@ -656,16 +656,16 @@ namespace EsalesClient.ManageUniversalCard
 
         private void btnSelectSaleArea_Click(object sender, EventArgs e)
         {
-            frmRegionList ibinSaleArea = TFormManage.GetInstance.CreateMyDialog(
+            frmRegionList frmSaleArea = TFormManage.GetInstance.CreateMyDialog(
                 this,
                 typeof(frmRegionList), null, true) as frmRegionList;
-            if (ibinSaleArea.ShowDialog(this) == DialogResult.OK)
+            if (frmSaleArea.ShowDialog(this) == DialogResult.OK)
             {
                 // The chosen region is kept both in the Tag and in SaleArea. Its name in the
                 // read-only box is what CheckInput tests in mode 4.
-                txbSaleArea.Tag = ibinSaleArea.anSaleArea;
-                txbSaleArea.Text = ibinSaleArea.anSaleArea.Name;
-                SaleArea = ibinSaleArea.anSaleArea;
+                txbSaleArea.Tag = frmSaleArea.anSaleArea;
+                txbSaleArea.Text = frmSaleArea.anSaleArea.Name;
+                SaleArea = frmSaleArea.anSaleArea;
             }
         }
 

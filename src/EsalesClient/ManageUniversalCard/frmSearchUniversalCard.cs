@@ -95,24 +95,24 @@ namespace EsalesClient.ManageUniversalCard
             // The dictionary is reused across OK clicks and filled with Add, which throws on a
             // duplicate key, so it must be emptied first.
             this.BaseDictKey.Clear();
-            int x = 0;
+            int cardNum = 0;
             // The issuer box's Tag is set to the owner organization on load or by the issuer
             // picker, and the cast relies on it holding an Organization_LFacade.
-            int sTempCommunicationID = ((ESalesClient.ClientFacadeLib.Organization_LFacade)(this.txbIssuer.Tag)).ObjectID;
-            this.BaseDictKey.Add("Issuer", sTempCommunicationID);
+            int issuerID = ((ESalesClient.ClientFacadeLib.Organization_LFacade)(this.txbIssuer.Tag)).ObjectID;
+            this.BaseDictKey.Add("Issuer", issuerID);
             try
             {
                 if (txbCardNum.Text.Trim() == "")
                 {
-                    x = 0;
+                    cardNum = 0;
                     MaxAnswer = 100;
                 }
                 else
                 {
                     // An empty count passes here as 100. It is still rejected by the range check
                     // below, because Convert.ToInt32 throws on an empty string.
-                    x = int.Parse(txbCardNum.Text.Trim());
-                    MaxAnswer = x;
+                    cardNum = int.Parse(txbCardNum.Text.Trim());
+                    MaxAnswer = cardNum;
                 }
             }
             catch

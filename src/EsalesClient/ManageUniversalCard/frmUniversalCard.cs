@@ -275,9 +275,7 @@ namespace EsalesClient.ManageUniversalCard
         private void dgvUniversalCard_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             int ColumnIndex = e.ColumnIndex;
-            // Column 10 is colStatus and column 11 is the log button column, so reordering the
-            // designer's column list breaks these index checks.
-            if (ColumnIndex != 10)
+            if (ColumnIndex != colStatus.Index)
             {
                 return;
             }
@@ -328,7 +326,7 @@ namespace EsalesClient.ManageUniversalCard
             // RowIndex must be 0 or more, because a header click reports -1. The log is loaded for
             // bdsUniversalCard.Current, which the grid's CellClick has already moved to the
             // clicked row.
-            if (e.ColumnIndex == 11 && e.RowIndex >= 0)
+            if (e.ColumnIndex == colSerarchLog.Index && e.RowIndex >= 0)
             {
                 AUSClientFacadeList<UniversalCardOprLog_LFacade> _log = UniversalCardOprLog_LFacade.GetUniversalCardOprLogList(IAUSCoreFacade.ContextData.ConvertDict("UniversalCard", ((UniversalCard_LFacade)this.bdsUniversalCard.Current).ObjectID));
 
@@ -1074,11 +1072,11 @@ namespace EsalesClient.ManageUniversalCard
                 return;
             }
             // The extra argument, 2 here and 4 for area assignment, selects the dialog's mode.
-            frmCardParagraphSearch frmCardPflrm = (TFormManage.GetInstance.CreateMyDialog(this, typeof(frmCardParagraphSearch), 2) as frmCardParagraphSearch);
-            if (frmCardPflrm.ShowDialog() == DialogResult.OK)
+            frmCardParagraphSearch frmCardParagraph = (TFormManage.GetInstance.CreateMyDialog(this, typeof(frmCardParagraphSearch), 2) as frmCardParagraphSearch);
+            if (frmCardParagraph.ShowDialog() == DialogResult.OK)
             {
 
-                BaseDictKey = frmCardPflrm.BaseDictKey;
+                BaseDictKey = frmCardParagraph.BaseDictKey;
                 // The list is fetched here, not taken from the dialog, because the dialog returns
                 // only the query keys.
                 _currUniversalCardList = UniversalCard_LFacade.GetUniversalCardList(BaseDictKey);
@@ -1087,8 +1085,8 @@ namespace EsalesClient.ManageUniversalCard
                     MessageBox.Show("此查询条件未找到数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 Offset = 0;
-                sBeginSNO = frmCardPflrm.sBeginSNO;
-                sEndSNO = frmCardPflrm.sEndSNO;
+                sBeginSNO = frmCardParagraph.sBeginSNO;
+                sEndSNO = frmCardParagraph.sEndSNO;
                 this.bdsUniversalCard.DataSource = _currUniversalCardList;
                 setStatusBar("SearchPat");
             }
@@ -1217,12 +1215,12 @@ namespace EsalesClient.ManageUniversalCard
                 MessageBox.Show("该组织还没创建过一卡通，不能进行序列号区段查询。请创建后重试");
                 return;
             }
-            frmCardParagraphSearch frmCardPflrm = (TFormManage.GetInstance.CreateMyDialog(this, typeof(frmCardParagraphSearch), 4) as frmCardParagraphSearch);
-            if (frmCardPflrm.ShowDialog() == DialogResult.OK)
+            frmCardParagraphSearch frmCardParagraph = (TFormManage.GetInstance.CreateMyDialog(this, typeof(frmCardParagraphSearch), 4) as frmCardParagraphSearch);
+            if (frmCardParagraph.ShowDialog() == DialogResult.OK)
             {
-                sBeginSNO = frmCardPflrm.sBeginSNO;
-                sEndSNO = frmCardPflrm.sEndSNO;
-                int currAreaID = frmCardPflrm.SaleArea.ObjectID;
+                sBeginSNO = frmCardParagraph.sBeginSNO;
+                sEndSNO = frmCardParagraph.sEndSNO;
+                int currAreaID = frmCardParagraph.SaleArea.ObjectID;
                 // Assignment happens on the server. An empty result list is the only failure
                 // signal, and it still replaces the grid contents.
                 AUSClientFacadeList<UniversalCard_LFacade> _currUniversalCardListArea = UniversalCard_LFacade.BindArea(currAreaID, sBeginSNO, sEndSNO, LogonInstance.instance.AccountObject.AssPerson.Name, LogonInstance.instance.OwnerOrgObject.ObjectID);
