@@ -1025,13 +1025,13 @@ namespace EsalesClient.ManageUniversalCard
                 {
                     iRealCardType = -1;
                 }
-                else if (cmbRealCardType.SelectedValue.ToString() == CommonFacade.UniversalCardType.RealCardTypeA.ToString())
+                else if (cmbRealCardType.SelectedValue.ToString() == UniversalCardType.RealCardTypeA.ToString())
                 {
-                    iRealCardType = (int)CommonFacade.UniversalCardType.RealCardTypeA;
+                    iRealCardType = (int)UniversalCardType.RealCardTypeA;
                 }
-                else if (cmbRealCardType.SelectedValue.ToString() == CommonFacade.UniversalCardType.RealCardTypeB.ToString())
+                else if (cmbRealCardType.SelectedValue.ToString() == UniversalCardType.RealCardTypeB.ToString())
                 {
-                    iRealCardType = (int)CommonFacade.UniversalCardType.RealCardTypeB;
+                    iRealCardType = (int)UniversalCardType.RealCardTypeB;
                 }
                 else
                 {
